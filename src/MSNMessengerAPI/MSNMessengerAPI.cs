@@ -58,6 +58,32 @@ namespace MSNMessengerAPI
         public virtual extern object get_Property([In][ComAliasName("MSNMessengerAPI.MMESSENGERPROPERTY")] MMESSENGERPROPERTY ePropType);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x522)]
         public virtual extern void set_Property([In][ComAliasName("MSNMessengerAPI.MMESSENGERPROPERTY")] MMESSENGERPROPERTY ePropType, [In][MarshalAs(UnmanagedType.Struct)] object pvPropVal);
+        public virtual extern event DMSNMessengerEvents_OnGroupAddedEventHandler OnGroupAdded;
+        public virtual extern event DMSNMessengerEvents_OnGroupRemovedEventHandler OnGroupRemoved;
+        public virtual extern event DMSNMessengerEvents_OnGroupNameChangedEventHandler OnGroupNameChanged;
+        public virtual extern event DMSNMessengerEvents_OnContactAddedToGroupEventHandler OnContactAddedToGroup;
+        public virtual extern event DMSNMessengerEvents_OnContactRemovedFromGroupEventHandler OnContactRemovedFromGroup;
+        public virtual extern event DMSNMessengerEvents_OnIMWindowCreatedEventHandler OnIMWindowCreated;
+        public virtual extern event DMSNMessengerEvents_OnIMWindowDestroyedEventHandler OnIMWindowDestroyed;
+        public virtual extern event DMSNMessengerEvents_OnIMWindowContactAddedEventHandler OnIMWindowContactAdded;
+        public virtual extern event DMSNMessengerEvents_OnIMWindowContactRemovedEventHandler OnIMWindowContactRemoved;
+        public virtual extern event DMSNMessengerEvents_OnAppShutdownEventHandler OnAppShutdown;
+        public virtual extern event DMSNMessengerEvents_OnSigninEventHandler OnSignin;
+        public virtual extern event DMSNMessengerEvents_OnSignoutEventHandler OnSignout;
+        public virtual extern event DMSNMessengerEvents_OnContactListAddEventHandler OnContactListAdd;
+        public virtual extern event DMSNMessengerEvents_OnContactListRemoveEventHandler OnContactListRemove;
+        public virtual extern event DMSNMessengerEvents_OnContactFriendlyNameChangeEventHandler OnContactFriendlyNameChange;
+        public virtual extern event DMSNMessengerEvents_OnMyFriendlyNameChangeEventHandler OnMyFriendlyNameChange;
+        public virtual extern event DMSNMessengerEvents_OnContactStatusChangeEventHandler OnContactStatusChange;
+        public virtual extern event DMSNMessengerEvents_OnMyStatusChangeEventHandler OnMyStatusChange;
+        public virtual extern event DMSNMessengerEvents_OnMyPropertyChangeEventHandler OnMyPropertyChange;
+        public virtual extern event DMSNMessengerEvents_OnContactPropertyChangeEventHandler OnContactPropertyChange;
+        public virtual extern event DMSNMessengerEvents_OnContactBlockChangeEventHandler OnContactBlockChange;
+        public virtual extern event DMSNMessengerEvents_OnContactPagerChangeEventHandler OnContactPagerChange;
+        public virtual extern event DMSNMessengerEvents_OnContactPhoneChangeEventHandler OnContactPhoneChange;
+        public virtual extern event DMSNMessengerEvents_OnMyPhoneChangeEventHandler OnMyPhoneChange;
+        public virtual extern event DMSNMessengerEvents_OnUnreadEmailChangeEventHandler OnUnreadEmailChange;
+        public virtual extern event DMSNMessengerEvents_OnEmoticonListChangeEventHandler OnEmoticonListChange;
     }
 
     public enum MOPTIONPAGE
