@@ -1,5 +1,6 @@
 // Drives MSN Messenger through MSNMessengerAPI and prints each step and the events it causes.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using MSNMessengerAPI;
 using MSNMessengerAPI.StandIn;
@@ -25,15 +26,17 @@ messenger.OnSignout += () => Console.WriteLine("  event OnSignout()");
 Console.WriteLine($"Signing in as {args[0]}");
 messenger.Signin(0, args[0], "");
 
+List<IMSNMessengerContact> contacts = new List<IMSNMessengerContact>();
 foreach (string name in args.Skip(1))
 {
     Console.WriteLine($"Adding contact {name}");
     messenger.AddContact(0, name);
     IMSNMessengerContact contact = (IMSNMessengerContact)messenger.GetContact(name, "");
     Console.WriteLine($"Got back {contact.SigninName}, {contact.Status} on {contact.ServiceName}");
+    contacts.Add(contact);
 }
 
-IMSNMessengerContact first = (IMSNMessengerContact)messenger.GetContact(args[1], "");
+IMSNMessengerContact first = contacts[0];
 Console.WriteLine($"Starting an instant message with {first.SigninName}");
 messenger.InstantMessage(first);
 Console.WriteLine($"Sending notes.txt to {first.SigninName}");
@@ -46,9 +49,9 @@ Console.Write($"Window {window.HWND} history: {window.History}");
 
 Console.WriteLine("Creating the group Friends");
 IMSNMessengerGroup friends = (IMSNMessengerGroup)messenger.CreateGroup("Friends", first.ServiceId);
-foreach (string name in args.Skip(1))
+foreach (IMSNMessengerContact contact in contacts)
 {
-    friends.AddContact(messenger.GetContact(name, ""));
+    friends.AddContact(contact);
 }
 Console.WriteLine($"Friends holds {((IMSNMessengerContacts)friends.Contacts).Count} contacts");
 
