@@ -6,7 +6,7 @@ namespace MSNMessengerAPI
 {
   [ComImport]
   [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-  [TypeLibType((short) 4112)]
+  [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
   [Guid("3824755B-F0AB-409A-A30D-14B8107DE0EA")]
   public interface DMSNMessengerEvents
   {

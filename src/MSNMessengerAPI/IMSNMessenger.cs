@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace MSNMessengerAPI
 {
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("249E2D41-44DD-4D64-9B6B-D5FD76BD85B1")]
     [ComImport]
     public interface IMSNMessenger

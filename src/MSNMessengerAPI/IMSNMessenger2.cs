@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace MSNMessengerAPI
 {
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("7F9EE13F-A982-4FEB-B166-AE510E30F501")]
     [ComImport]
     public interface IMSNMessenger2 : IMSNMessenger
